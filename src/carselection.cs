@@ -146,7 +146,7 @@ public class carselection : MonoBehaviour
         if (waitForUpdate == true)
         {
 
-            GUI.Box(priceRect, "", priceRectS);
+            GUI.Box(wait, "", waitS);
         }
 
         GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(rx, ry, 1));

@@ -96,6 +96,7 @@ public class levelFailed : MonoBehaviour
 				{
 					Time.timeScale = 1f;
 					isComplete = false;
+					Application.LoadLevel(Application.loadedLevel);
 				}
 				GUI.matrix = Matrix4x4.TRS( new Vector3(0,0,0), Quaternion.identity, new Vector3(r_width,r_height,1) );
 				GUI.depth = 0;

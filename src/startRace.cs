@@ -59,7 +59,7 @@ public class startRace : MonoBehaviour {
 		GUI.matrix = Matrix4x4.TRS (new Vector3(0, 0, 0), Quaternion.identity, new Vector3(rx, ry, 1)); 
 
 		if (timer >0 && timer <= 4) {
-			GUI.Box (raceStartCounter, Mathf.FloorToInt( timer).ToString(), raceStartCounterS);
+			GUI.Box (raceStartCounter, Mathf.CeilToInt( timer).ToString(), raceStartCounterS);
 		}
 
 		GUI.matrix = Matrix4x4.TRS (new Vector3(0, 0, 0), Quaternion.identity, new Vector3(rx, ry, 1)); 
