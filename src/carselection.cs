@@ -98,10 +98,11 @@ public class carselection : MonoBehaviour
         position[4] = x5;
         
         // array holds 1 for an unlocked car and 0 for a locked one. Car 0 is always set to 1.
-        PlayerPrefs.SetInt ("car1", 0);
-        PlayerPrefs.SetInt("car2", 0);
-        PlayerPrefs.SetInt("car3", 0);
-        PlayerPrefs.SetInt("car4", 0);
+        // Only a car never saved is written as locked, so unlocked cars stay unlocked.
+        if (!PlayerPrefs.HasKey("car1")) PlayerPrefs.SetInt ("car1", 0);
+        if (!PlayerPrefs.HasKey("car2")) PlayerPrefs.SetInt("car2", 0);
+        if (!PlayerPrefs.HasKey("car3")) PlayerPrefs.SetInt("car3", 0);
+        if (!PlayerPrefs.HasKey("car4")) PlayerPrefs.SetInt("car4", 0);
         
             array [0] = 1;
        
@@ -118,7 +119,8 @@ public class carselection : MonoBehaviour
 
     void OnGUI()
     {
-        if (rightButton == true)
+        // OnGUI runs for several events a frame; the slide moves on the repaint alone.
+        if (rightButton == true && Event.current.type == EventType.Repaint)
         {
             transform.position = Vector3.MoveTowards(transform.position, a, Time.deltaTime * 30f);
             // Exact equality holds because MoveTowards returns the target itself once it is within
@@ -130,7 +132,7 @@ public class carselection : MonoBehaviour
 
         }
 
-        if (leftButton == true)
+        if (leftButton == true && Event.current.type == EventType.Repaint)
         {
             transform.position = Vector3.MoveTowards(transform.position, a, Time.deltaTime * 30f);
             if (transform.position.x == a.x)

@@ -47,7 +47,8 @@ public class levelComplete : MonoBehaviour
 		{
 			GameObject.Find("Vulcan").GetComponent<RCCCarControllerV2>().enabled = false;
 			GameObject.Find("Bullet350").GetComponent<RCCCarControllerV2>().enabled = false;
-			timer -= Time.deltaTime;
+			// OnGUI runs for several events a frame; the delay counts on the repaint alone.
+			if(Event.current.type == EventType.Repaint) timer -= Time.deltaTime;
 			if(timer <= 0f)
 			{
 				Time.timeScale = 0f;

@@ -47,7 +47,8 @@ public class levelFailed : MonoBehaviour
 			GameObject.Find("Vulcan").GetComponent<RCCCarControllerV2>().enabled = false;
 			GameObject.Find("Bullet350").GetComponent<RCCCarControllerV2>().enabled = false;
 
-			timer -= Time.deltaTime;
+			// OnGUI runs for several events a frame; the delay counts on the repaint alone.
+			if(Event.current.type == EventType.Repaint) timer -= Time.deltaTime;
 
 			if(timer <= 0f)
 			{
@@ -103,8 +104,8 @@ public class levelFailed : MonoBehaviour
 				if(GUI.Button(pauseNext, "", pauseNextS))
 				{
 					Time.timeScale = 1f;
-
-					PlayerPrefs.SetInt("l1", 1);
+					isComplete = false;
+					Application.LoadLevel(Application.loadedLevel+1);
 				}
 			}
 

@@ -48,7 +48,7 @@ public class RaceTests : GameTest
 	}
 
 	[Fact]
-	public void EnemyFirstCostsOnceAndEitherRestartReloads()
+	public void EnemyFirstCostsOnceAndRestartOrNextLoads()
 	{
 		foreach (string restart in new[] { "pauseRestartS", "pauseRestart1S" })
 		{
@@ -61,6 +61,9 @@ public class RaceTests : GameTest
 		Assert.Equal(-1000, PlayerPrefs.GetInt("dollars"));
 		Assert.Equal(2, Printed("Heyzap ad shown"));
 		Assert.Equal(4, Printed("Scene level2 loaded"));
+		Run("load level2", "wait 0.1", "send FinishLine OnTriggerEnter Bullet350", "send FinishLine OnTriggerEnter Vulcan", "wait 6", "click pauseNextS");
+		Assert.Equal("level3", Scene);
+		Assert.Equal(0, PlayerPrefs.GetInt("l1"));
 	}
 
 	[Fact]

@@ -33,6 +33,9 @@ public class SelectionTests : GameTest
 		Run("load CarSelection", "click playS");
 		Assert.Equal(0, PlayerPrefs.GetInt("carusing"));
 		Assert.Equal("Loading", Scene);
+		PlayerPrefs.SetInt("car1", 1);
+		Run("load CarSelection", "click rightS", "click playS");
+		Assert.Equal(1, PlayerPrefs.GetInt("carusing"));
 		Run("load CarSelection", "click backS");
 		Assert.Equal("MainMenu", Scene);
 	}

@@ -174,6 +174,11 @@ namespace UnityEngine
 			return Values.TryGetValue(key, out value) ? value : 0;
 		}
 
+		public static bool HasKey(string key)
+		{
+			return Values.ContainsKey(key);
+		}
+
 		public static void SetInt(string key, int value)
 		{
 			Values[key] = value;

@@ -27,6 +27,18 @@ namespace UnityEngine
 		}
 	}
 
+	/// <summary>The event that OnGUI handles; here OnGUI runs once a frame, as the repaint.</summary>
+	public class Event
+	{
+		public static Event current = new Event();
+		public EventType type = EventType.Repaint;
+	}
+
+	public enum EventType
+	{
+		Repaint
+	}
+
 	public class GUIStyle
 	{
 		public string name;
