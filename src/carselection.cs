@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Car selection screen for five cars. Price, position and array are parallel arrays indexed by
+/// Car selection screen for five cars. Price, position and unlocked are parallel arrays indexed by
 /// counter, which stays within 0 to 4.
 /// </summary>
 public class carselection : MonoBehaviour
@@ -20,7 +20,7 @@ public class carselection : MonoBehaviour
     public float native_width = 1280;
     public float native_height = 800;
     
-    int[] array;
+    int[] unlocked;
     int[] price;
     public int counter;
     public Rect right;
@@ -66,13 +66,13 @@ public class carselection : MonoBehaviour
     float x5 = 161f;
     
     public bool waitForUpdate;
-    Vector3 a;
+    Vector3 target;
 
     void Start()
     {
         level1C = level2C = level3C = false;
         waitForUpdate = false;
-        // With a time scale of 0, Time.deltaTime would be 0 and the slide toward a would stall.
+        // With a time scale of 0, Time.deltaTime would be 0 and the slide toward target would stall.
         Time.timeScale = 1;
         // PlayerPrefs.GetInt returns 0 when "dollars" has never been saved.
         coins = PlayerPrefs.GetInt("dollars");
@@ -81,7 +81,7 @@ public class carselection : MonoBehaviour
 
         counter = 0;
 
-        array = new int[5];
+        unlocked = new int[5];
         position = new float[5];
         price = new int[5];
 
@@ -97,19 +97,19 @@ public class carselection : MonoBehaviour
         position[3] = x4;
         position[4] = x5;
         
-        // array holds 1 for an unlocked car and 0 for a locked one. Car 0 is always set to 1.
+        // unlocked holds 1 for an unlocked car and 0 for a locked one. Car 0 is always set to 1.
         // Only a car never saved is written as locked, so unlocked cars stay unlocked.
         if (!PlayerPrefs.HasKey("car1")) PlayerPrefs.SetInt ("car1", 0);
         if (!PlayerPrefs.HasKey("car2")) PlayerPrefs.SetInt("car2", 0);
         if (!PlayerPrefs.HasKey("car3")) PlayerPrefs.SetInt("car3", 0);
         if (!PlayerPrefs.HasKey("car4")) PlayerPrefs.SetInt("car4", 0);
         
-            array [0] = 1;
+            unlocked [0] = 1;
        
-        array [1] = PlayerPrefs.GetInt ("car1");
-        array [2] = PlayerPrefs.GetInt ("car2");
-        array [3] = PlayerPrefs.GetInt ("car3");
-        array [4] = PlayerPrefs.GetInt ("car4");
+        unlocked [1] = PlayerPrefs.GetInt ("car1");
+        unlocked [2] = PlayerPrefs.GetInt ("car2");
+        unlocked [3] = PlayerPrefs.GetInt ("car3");
+        unlocked [4] = PlayerPrefs.GetInt ("car4");
     }
 
     // Update is called once per frame
@@ -122,10 +122,10 @@ public class carselection : MonoBehaviour
         // OnGUI runs for several events a frame; the slide moves on the repaint alone.
         if (rightButton == true && Event.current.type == EventType.Repaint)
         {
-            transform.position = Vector3.MoveTowards(transform.position, a, Time.deltaTime * 30f);
+            transform.position = Vector3.MoveTowards(transform.position, target, Time.deltaTime * 30f);
             // Exact equality holds because MoveTowards returns the target itself once it is within
             // one step.
-            if (transform.position.x == a.x)
+            if (transform.position.x == target.x)
             {
                 rightButton = false;
             }
@@ -134,8 +134,8 @@ public class carselection : MonoBehaviour
 
         if (leftButton == true && Event.current.type == EventType.Repaint)
         {
-            transform.position = Vector3.MoveTowards(transform.position, a, Time.deltaTime * 30f);
-            if (transform.position.x == a.x)
+            transform.position = Vector3.MoveTowards(transform.position, target, Time.deltaTime * 30f);
+            if (transform.position.x == target.x)
             {
                 leftButton = false;
             }
@@ -169,7 +169,7 @@ public class carselection : MonoBehaviour
                     counter = 4;
                 }
                 // Only x changes; the object keeps its current height and depth.
-                a = new Vector3(position[counter], transform.position.y, transform.position.z);
+                target = new Vector3(position[counter], transform.position.y, transform.position.z);
                 rightButton = true;
             
             
@@ -186,7 +186,7 @@ public class carselection : MonoBehaviour
                 {
                     counter = 0;
                 }
-                a = new Vector3(position[counter], transform.position.y, transform.position.z);
+                target = new Vector3(position[counter], transform.position.y, transform.position.z);
             
                 leftButton = true;
         
@@ -224,7 +224,7 @@ public class carselection : MonoBehaviour
        
         // Play is shown only for an unlocked car. The chosen index is saved under "carusing" and
         // the next scene in build order loads.
-        if (array[counter] == 1)
+        if (unlocked[counter] == 1)
         {
             
             GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(rx, ry, 1));
@@ -237,7 +237,7 @@ public class carselection : MonoBehaviour
 
         }
 
-        else if (array[counter] == 0 )
+        else if (unlocked[counter] == 0 )
        {
             
             GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(rx, ry, 1));
